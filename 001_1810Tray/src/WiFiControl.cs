@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+
+namespace _1810Tray
+{
+    class WiFiControl
+    {
+        public static void SetWifiPower(List<IDeviceItem> devices, string pwr)
+        {
+            foreach (IDeviceItem dev in devices)
+            {
+                if (dev.GetType() == typeof(DeviceItem))
+                {
+                    SetDevWifiPower((DeviceItem)dev, pwr, ((int)(int.Parse(pwr)/26d)).ToString());
+                }
+            }
+        }
+
+        private static void SetDevWifiPower(DeviceItem dev, string pwr, string adhocpwr)
+        {
+            bool changed = false;
+
+            Microsoft.Win32.RegistryKey deviceSUBkey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM").CreateSubKey("CurrentControlSet").CreateSubKey("Control").CreateSubKey("Class").CreateSubKey("{4D36E972-E325-11CE-BFC1-08002BE10318}");
+            foreach (string strKey in deviceSUBkey.GetSubKeyNames())
+            {
+                try
+                {
+                    Microsoft.Win32.RegistryKey softwareKey = deviceSUBkey.CreateSubKey(strKey);
+                    string devID = softwareKey.GetValue("DeviceInstanceID").ToString();
+                    string vendor = dev.Vendor;
+                    string device = dev.Device;
+                    if (vendor != "" && devID.Contains(dev.Vendor) && device != "" && devID.Contains(dev.Device))
+                    {
+                        //found!
+
+                        IO.AddLog("SetWifiPower: " + dev.DevName);
+
+                        if (softwareKey.GetValue("IbssTxPower").ToString() != pwr)
+                        {
+                            if (dev.isDeviceEnabled())
+                            {
+                                dev.Disable();
+                                changed = true;
+                            }
+                            softwareKey.SetValue("IbssTxPower", pwr);
+                        }
+
+                        if (softwareKey.GetValue("RecommendedAtimWindow").ToString() != adhocpwr)
+                        {
+                            if (dev.isDeviceEnabled())
+                            {
+                                dev.Disable();
+                                changed = true;
+                            }
+                            softwareKey.SetValue("RecommendedAtimWindow", adhocpwr);
+                        }
+
+                        if (changed)
+                            dev.Enable();
+
+                        break;
+                    }
+                }
+                catch { };
+            }
+ 
+        }
+   }
+}
