@@ -814,10 +814,10 @@ namespace _1810Tray
             
             try
             {
-                Width = Settings.ReadSetting("optionswidth", 0);
-                Height = Settings.ReadSetting("optionsheight",0);
-                Top = Settings.ReadSetting("optionstop", 0);
-                Left = Settings.ReadSetting("optionsleft", 0);
+                Width = Settings.ReadSetting("optionswidth", Width);
+                Height = Settings.ReadSetting("optionsheight", Height);
+                Top = Settings.ReadSetting("optionstop", Top);
+                Left = Settings.ReadSetting("optionsleft", Left);
             }
             catch
             {
