@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace _1810Tray.Tests
+{
+    [Collection("tray")]
+    public class OptionsTests
+    {
+        static T Get<T>(object o, string field) { return StandIns.Get<T>(o, field); }
+
+        static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+                Application.DoEvents();
+        }
+
+        [Fact]
+        public void OpensWithTheStandInsAndStoresItsSettingsOnClose()
+        {
+            options o = new options();
+            o.Show();
+            Assert.Contains("lo", Get<ComboBox>(o, "comboInterfaces").Items.Cast<string>());
+            Assert.Contains("Power saver", Get<ComboBox>(o, "comboPower").Items.Cast<string>());
+            Assert.Equal(64, Get<ComboBox>(o, "comboVID").Items.Count);
+            Assert.Contains("1024", Get<TextBox>(o, "txXres").AutoCompleteCustomSource.Cast<string>());
+
+            Get<TextBox>(o, "txTjMax").Text = "100";
+            Get<MaskedTextBox>(o, "txTemp").Text = "warm";
+            Get<CheckBox>(o, "chkVID").Checked = true;
+            o.Close();
+            Assert.Equal(100, Settings.ReadSetting("tjmax", 105));
+            Assert.Equal(54, Settings.ReadSetting("temp", 54));
+            Assert.True(Settings.ReadSetting("setvid", false));
+            Assert.False(Settings.ReadSetting("bubble", true));
+            Settings.Key.DeleteValue("setvid");
+        }
+
+        [Fact]
+        public void ProfilesAreSavedSelectedRenamedReorderedAndDeleted()
+        {
+            options o = new options();
+            o.Show();
+            TextBox name = Get<TextBox>(o, "profileName");
+            CheckBox proxy = Get<CheckBox>(o, "chkProxy");
+            name.Text = "home";
+            proxy.Checked = true;
+            Get<TextBox>(o, "txProxy").Text = "proxy.local";
+            Get<TextBox>(o, "txPort").Text = "3128";
+            StandIns.Call(o, "SaveProfileClicked", null, EventArgs.Empty);
+            name.Text = "office";
+            proxy.Checked = false;
+            StandIns.Call(o, "SaveProfileClicked", null, EventArgs.Empty);
+            Assert.Equal(new[] { "home", "office" }, Profile.GetProfiles().Select(p => p.name));
+
+            ListViewEx list = Get<ListViewEx>(o, "lvProfile");
+            list.SelectedItems.Clear();
+            list.Items[0].Selected = true;
+            Pump(100);
+            Assert.Equal("home", name.Text);
+            Assert.True(proxy.Checked);
+            Assert.Equal("3128", Get<TextBox>(o, "txPort").Text);
+
+            StandIns.Call(o, "lvProfile_AfterLabelEdit", list, new LabelEditEventArgs(0, "cottage"));
+            list.Items[0].Text = "cottage"; // the list takes the edited label after the event
+            Assert.Equal("proxy.local:3128", Profile.GetProfiles().Single(p => p.name == "cottage").profile.Proxy);
+
+            list.SelectedItems.Clear();
+            Rectangle cottage = list.Items[0].Bounds;
+            Point drop = list.PointToScreen(new Point(cottage.X + 5, cottage.Y + cottage.Height / 2));
+            StandIns.Call(list, "OnDragDrop", new DragEventArgs(new DataObject(list.Items[1]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Pump(500);
+            Assert.Equal(new[] { "office", "cottage" }, Profile.GetProfiles().Select(p => p.name));
+
+            o.Close();
+            Profile.RemoveSettings("office");
+            Profile.RemoveSettings("cottage");
+            Assert.Empty(Profile.GetProfiles());
+        }
+
+        [Fact]
+        public void DeviceFromDevconIsListedAndToggledThroughDevcon()
+        {
+            devs wifi = DeviceItem.GetDevconDevs().Single(d => d.Key.Contains("Atheros"));
+            Assert.Equal("running", wifi.Status);
+            options o = new options();
+            StandIns.Call(o, "AddNewDevice", wifi.Key, wifi.Value);
+            Assert.Contains("Atheros AR9285 Wireless Network Adapter", Get<ListView>(o, "lvDevices").Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            List<IDeviceItem> devices = new List<IDeviceItem>();
+            Settings.GetRegDevices(devices);
+            IDeviceItem device = devices.Single(d => d.DevID == wifi.Value);
+            device.SetMenuItemText();
+            Assert.True(device.MenuItem.Checked);
+            device.ToggleDevice();
+            Assert.False(device.MenuItem.Checked);
+            Assert.Contains("disabled PCI\\VEN_168C&DEV_002B", StandIns.State("devcon.txt"));
+            device.ToggleDevice();
+            Assert.True(device.MenuItem.Checked);
+            Settings.Key.DeleteSubKeyTree("devices");
+        }
+    }
+}
