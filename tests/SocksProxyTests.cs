@@ -29,7 +29,7 @@ namespace _1810Tray.Tests
         }
 
         [Fact]
-        public void ConnectsThroughTheProxyOrReportsItsReason()
+        public async Task ConnectsThroughTheProxyOrReportsItsReason()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -38,12 +38,12 @@ namespace _1810Tray.Tests
             Task<byte[]> granted = Proxy(listener, 0);
             using (Socket s = SocksProxy.ConnectToSocks5Proxy("127.0.0.1", port, "127.0.0.2", 8080))
                 Assert.True(s.Connected);
-            Assert.Equal(new byte[] { 5, 1, 0, 1, 127, 0, 0, 2, 0x1F, 0x90 }, granted.Result);
+            Assert.Equal(new byte[] { 5, 1, 0, 1, 127, 0, 0, 2, 0x1F, 0x90 }, await granted);
 
             Task<byte[]> refused = Proxy(listener, 5);
             ConnectionException e = Assert.Throws<ConnectionException>(() => SocksProxy.ConnectToSocks5Proxy("127.0.0.1", port, "127.0.0.2", 8080));
             Assert.Equal("Connection refused.", e.Message);
-            refused.Wait();
+            await refused;
             listener.Stop();
         }
     }

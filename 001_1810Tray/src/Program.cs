@@ -32,7 +32,8 @@ namespace _1810Tray
                 IO.corecount = Environment.ProcessorCount;
                 FanController = LoadFanPlugin();
             }
-            Application.Run(new Tray());
+            new Tray();
+            Application.Run();
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ using Microsoft.Win32;
 namespace _1810Tray
 {
     /// <summary>
-    /// the hidden window of the tray: icon and menu, applying profiles, and what runs by itself
+    /// the window of the tray, never shown (its handle takes the hotkeys): icon and menu, applying profiles, and what runs by itself
     /// </summary>
     class Tray : Form
     {
@@ -58,11 +58,6 @@ namespace _1810Tray
             timer.Tick += delegate { TimerTick(); };
             timer.Start();
             ApplyProfile(Settings.ReadSetting("startupprofil", ""));
-        }
-
-        protected override void SetVisibleCore(bool value)
-        {
-            base.SetVisibleCore(false);
         }
 
         /// <summary>

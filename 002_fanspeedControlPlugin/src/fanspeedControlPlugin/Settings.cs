@@ -14,7 +14,7 @@ namespace FanspeedControlPlugin
         internal TextBox txDC = new TextBox { Dock = DockStyle.Top };
         internal TextBox txAC = new TextBox { Dock = DockStyle.Top };
         internal TextBox txPort = new TextBox { Dock = DockStyle.Top };
-        internal Label lbError = new Label { Dock = DockStyle.Top, ForeColor = System.Drawing.Color.Red };
+        internal Label lbError = new Label { Dock = DockStyle.Top, Height = 32, ForeColor = System.Drawing.Color.Red };
 
         public Settings(FanSpeedController controller, RegistryKey rKey)
         {
