@@ -76,7 +76,10 @@ namespace _1810Tray.Tests
             Pump(500);
             Assert.Equal(new[] { "office", "cottage" }, Profile.GetProfiles().Select(p => p.name));
 
-            o.Close();
+            list.Items[1].Selected = true;
+            StandIns.Call(o, "button3_Click_1", null, EventArgs.Empty); // Just Apply
+            Assert.Equal("proxy.local:3128", o.Apply.Proxy);
+            Assert.False(o.Visible);
             Profile.RemoveSettings("office");
             Profile.RemoveSettings("cottage");
             Assert.Empty(Profile.GetProfiles());
