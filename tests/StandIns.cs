@@ -16,7 +16,10 @@ namespace _1810Tray.Tests
 
         public StandIns()
         {
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "1810tray-tests-" + Guid.NewGuid()));
+            string registry = Path.Combine(Folder, "test-registry");
+            if (Directory.Exists(registry))
+                Directory.Delete(registry, true);
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
             Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             foreach (string state in new[] { "ols.txt", "devcon.txt", "wlan.txt", "proxy.txt", "hdparm.txt", "powercfg.txt", "hostednetwork.txt" })
                 File.Delete(Path.Combine(Folder, state));
