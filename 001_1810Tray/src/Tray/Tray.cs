@@ -42,7 +42,6 @@ namespace _1810Tray
 
         public Tray()
         {
-            ShowInTaskbar = false;
             CreateHandle();
             notifyIcon.Icon = (Icon)new ComponentResourceManager(typeof(options)).GetObject("$this.Icon");
             notifyIcon.Text = "1810tray";
