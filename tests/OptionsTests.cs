@@ -12,13 +12,6 @@ namespace _1810Tray.Tests
     {
         static T Get<T>(object o, string field) { return StandIns.Get<T>(o, field); }
 
-        static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-                Application.DoEvents();
-        }
-
         [Fact]
         public void OpensWithTheStandInsAndStoresItsSettingsOnClose()
         {
@@ -60,7 +53,7 @@ namespace _1810Tray.Tests
             ListViewEx list = Get<ListViewEx>(o, "lvProfile");
             list.SelectedItems.Clear();
             list.Items[0].Selected = true;
-            Pump(100);
+            StandIns.Pump(100);
             Assert.Equal("home", name.Text);
             Assert.True(proxy.Checked);
             Assert.Equal("3128", Get<TextBox>(o, "txPort").Text);
@@ -73,7 +66,7 @@ namespace _1810Tray.Tests
             Rectangle cottage = list.Items[0].Bounds;
             Point drop = list.PointToScreen(new Point(cottage.X + 5, cottage.Y + cottage.Height / 2));
             StandIns.Call(list, "OnDragDrop", new DragEventArgs(new DataObject(list.Items[1]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
-            Pump(500);
+            StandIns.Pump(500);
             Assert.Equal(new[] { "office", "cottage" }, Profile.GetProfiles().Select(p => p.name));
 
             list.Items[1].Selected = true;

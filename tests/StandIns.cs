@@ -34,6 +34,16 @@ namespace _1810Tray.Tests
             return File.ReadAllText(Path.Combine(Folder, file));
         }
 
+        /// <summary>
+        /// lets the window messages and timers run for a while
+        /// </summary>
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+                Application.DoEvents();
+        }
+
         public static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);

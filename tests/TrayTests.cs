@@ -51,13 +51,6 @@ namespace _1810Tray.Tests
             return File.ReadAllText(script + ".args").Trim();
         }
 
-        static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-                Application.DoEvents();
-        }
-
         /// <summary>
         /// saves a profile through the options window, as the user does
         /// </summary>
@@ -178,7 +171,7 @@ namespace _1810Tray.Tests
 
             Program.lastSelectedProfile = null;
             StandIns.Call(tray, "PowerModeChanged", null, new PowerModeChangedEventArgs(PowerModes.Resume));
-            Pump(500);
+            StandIns.Pump(500);
             Assert.Equal("work", Program.lastSelectedProfile.ProfilName);
             SetTemperature(40);
             StandIns.Call(tray, "TimerTick");
