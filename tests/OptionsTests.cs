@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.ServiceProcess;
 using System.Windows.Forms;
 using Xunit;
 
@@ -78,26 +79,43 @@ namespace _1810Tray.Tests
             Assert.Empty(Profile.GetProfiles());
         }
 
+        /// <summary>
+        /// a device added as options adds it: listed, its menu item checked, and toggling it switches it off in
+        /// its stand-in's state file and on again
+        /// </summary>
+        static void AddedDeviceIsListedAndToggled(string name, string id, string state, string off)
+        {
+            options o = new options();
+            StandIns.Call(o, "AddNewDevice", name, id);
+            Assert.Contains(name, Get<ListView>(o, "lvDevices").Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            List<IDeviceItem> devices = new List<IDeviceItem>();
+            Settings.GetRegDevices(devices);
+            IDeviceItem device = devices.Single(d => d.DevID == id);
+            device.SetMenuItemText();
+            Assert.True(device.MenuItem.Checked);
+            device.ToggleDevice();
+            Assert.False(device.MenuItem.Checked);
+            Assert.Contains(off, StandIns.State(state));
+            device.ToggleDevice();
+            Assert.True(device.MenuItem.Checked);
+            Assert.DoesNotContain(off, StandIns.State(state));
+            Settings.Key.DeleteSubKeyTree("devices");
+        }
+
         [Fact]
         public void DeviceFromDevconIsListedAndToggledThroughDevcon()
         {
             devs wifi = DeviceItem.GetDevconDevs().Single(d => d.Key.Contains("Atheros"));
             Assert.Equal("running", wifi.Status);
-            options o = new options();
-            StandIns.Call(o, "AddNewDevice", wifi.Key, wifi.Value);
-            Assert.Contains("Atheros AR9285 Wireless Network Adapter", Get<ListView>(o, "lvDevices").Items.Cast<ListViewItem>().Select(i => i.Text));
+            AddedDeviceIsListedAndToggled("Atheros AR9285 Wireless Network Adapter", wifi.Value, "devcon.txt", "disabled PCI\\VEN_168C&DEV_002B");
+        }
 
-            List<IDeviceItem> devices = new List<IDeviceItem>();
-            Settings.GetRegDevices(devices);
-            IDeviceItem device = devices.Single(d => d.DevID == wifi.Value);
-            device.SetMenuItemText();
-            Assert.True(device.MenuItem.Checked);
-            device.ToggleDevice();
-            Assert.False(device.MenuItem.Checked);
-            Assert.Contains("disabled PCI\\VEN_168C&DEV_002B", StandIns.State("devcon.txt"));
-            device.ToggleDevice();
-            Assert.True(device.MenuItem.Checked);
-            Settings.Key.DeleteSubKeyTree("devices");
+        [Fact]
+        public void ServiceIsListedAndToggledThroughTheServiceManager()
+        {
+            ServiceController spooler = ServiceController.GetServices().Single(s => s.DisplayName == "Print Spooler");
+            AddedDeviceIsListedAndToggled(spooler.DisplayName, spooler.ServiceName, "services.txt", "stopped Spooler");
         }
     }
 }

@@ -21,7 +21,7 @@ namespace _1810Tray.Tests
                 Directory.Delete(registry, true);
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
             Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            foreach (string state in new[] { "ols.txt", "devcon.txt", "wlan.txt", "proxy.txt", "hdparm.txt", "powercfg.txt", "hostednetwork.txt" })
+            foreach (string state in new[] { "ols.txt", "devcon.txt", "wlan.txt", "proxy.txt", "hdparm.txt", "powercfg.txt", "hostednetwork.txt", "services.txt" })
                 File.Delete(Path.Combine(Folder, state));
             IO.ols = new OpenLibSys.Ols();
             // options shows <process name>.jpg from the program folder; in the test host the process is Mono
