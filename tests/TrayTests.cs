@@ -198,7 +198,6 @@ namespace _1810Tray.Tests
             card.SetValue("IbssTxPower", "100");
             card.SetValue("RecommendedAtimWindow", "3");
             File.WriteAllText(Path.Combine(StandIns.Folder, "wlan.txt"), "Home\nCafe\n");
-            Directory.CreateDirectory(Path.Combine(Environment.SystemDirectory, "drivers", "etc"));
             IO.logfile = "";
 
             Profile p = new Profile
