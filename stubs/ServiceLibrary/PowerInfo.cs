@@ -1,5 +1,6 @@
 // Stand-in for the Intel graphics driver's ServiceLibrary: what Set... stores, per power source,
-// Get... reads back.
+// Get... reads back. Each Set... prints what it stores on standard error.
+using System;
 using System.Collections.Generic;
 
 namespace ServiceLibrary
@@ -25,7 +26,13 @@ namespace ServiceLibrary
 
         public void GetPowerPlan() { plans.TryGetValue(bPowerSourceAC, out currentPowerPolicy); }
 
-        public void SetPowerPlan() { plans[bPowerSourceAC] = selectedPowerPolicy; }
+        string Source { get { return bPowerSourceAC ? "AC" : "battery"; } }
+
+        public void SetPowerPlan()
+        {
+            plans[bPowerSourceAC] = selectedPowerPolicy;
+            Console.Error.WriteLine("gfx: power plan {0} on {1}", selectedPowerPolicy, Source);
+        }
 
         public void GetPowerFeature()
         {
@@ -37,6 +44,7 @@ namespace ServiceLibrary
         {
             dpstValues[bPowerSourceAC] = u32DPSTVal;
             dpstEnabled[bPowerSourceAC] = DPST.Enabled;
+            Console.Error.WriteLine("gfx: DPST {0}, level {1} on {2}", DPST.Enabled ? "on" : "off", u32DPSTVal, Source);
         }
     }
 
@@ -57,6 +65,7 @@ namespace ServiceLibrary
         {
             vsync = I32VSyncVal;
             vertexProcessing = I32VertexProcessingVal;
+            Console.Error.WriteLine("gfx: vsync {0}, vertex processing {1}", vsync, vertexProcessing);
         }
     }
 }
