@@ -67,6 +67,10 @@ namespace _1810Tray.Tests
             Display.SetOrientation(Display.Orientation.DMDO_DEFAULT);
             StandIns.Call(rotator, "SystemEvents_DisplaySettingsChanged", null, EventArgs.Empty);
             Assert.Equal(0, new SynDeviceCtrlClass().GetLongProperty(SynDeviceProperty.SP_EdgeMotionEnable));
+            int width = Current().dmPelsWidth;
+            Display.SetOrientation(Display.Orientation.DMDO_180);
+            Assert.Equal(width, Current().dmPelsWidth);
+            Display.SetOrientation(Display.Orientation.DMDO_DEFAULT);
             rotator.Dispose();
         }
     }

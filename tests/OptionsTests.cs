@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.ServiceProcess;
 using System.Windows.Forms;
@@ -116,6 +118,20 @@ namespace _1810Tray.Tests
         {
             ServiceController spooler = ServiceController.GetServices().Single(s => s.DisplayName == "Print Spooler");
             AddedDeviceIsListedAndToggled(spooler.DisplayName, spooler.ServiceName, "services.txt", "stopped Spooler");
+        }
+
+        [Fact]
+        public void ProgramThatClosesWithinTheWaitIsToggledOff()
+        {
+            string program = Path.Combine(StandIns.Folder, "closes");
+            File.Copy("/bin/sleep", program, true);
+            Process closes = Process.Start(program, "0.4");
+            DeviceItem item = new DeviceItem("closes", program);
+            item.SetMenuItemText();
+            Assert.True(item.MenuItem.Checked);
+            item.ToggleDevice();
+            Assert.True(closes.HasExited);
+            Assert.False(item.MenuItem.Checked);
         }
     }
 }

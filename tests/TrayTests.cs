@@ -246,6 +246,12 @@ namespace _1810Tray.Tests
             Assert.Equal(7u, lines);
             Assert.Equal("hello", Recorded(program));
 
+            File.Delete(Path.Combine(StandIns.Folder, "devcon.txt"));
+            card.DeleteValue("RecommendedAtimWindow");
+            tray.ApplyProfile(new Profile { ProfilName = "wifi", ApplyWifiPower = true, WiFiTxPower = 0 });
+            Assert.DoesNotContain("disabled PCI\\VEN_168C&DEV_002B", StandIns.State("devcon.txt"));
+            Assert.Contains("WiFi power: ", IO.logfile);
+
             Settings.Key.DeleteSubKeyTree("devices");
             Settings.Key.DeleteValue("useoverclocking");
             File.Delete(Path.Combine(StandIns.Folder, "wlan.txt"));

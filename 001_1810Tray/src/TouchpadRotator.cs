@@ -31,7 +31,10 @@ namespace _1810Tray
         public void EnableTouchpadRotator(bool enable)
         {
   
-            SystemEvents.DisplaySettingsChanged += new EventHandler(SystemEvents_DisplaySettingsChanged);
+            if (enable)
+                SystemEvents.DisplaySettingsChanged += new EventHandler(SystemEvents_DisplaySettingsChanged);
+            else
+                SystemEvents.DisplaySettingsChanged -= new EventHandler(SystemEvents_DisplaySettingsChanged);
         }
 
         private void SystemEvents_DisplaySettingsChanged(object sender, EventArgs e)

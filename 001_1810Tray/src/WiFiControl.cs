@@ -64,7 +64,14 @@ namespace _1810Tray
                         break;
                     }
                 }
-                catch { };
+                catch
+                {
+                    if (changed)
+                    {
+                        dev.Enable();
+                        throw;
+                    }
+                };
             }
  
         }

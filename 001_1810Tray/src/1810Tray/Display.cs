@@ -158,7 +158,7 @@ namespace _1810Tray
             while (more)
             {
                 more = EnumDisplayDevices(IntPtr.Zero, devNum++, d, 0);
-                if ((d.StateFlags & DISPLAY_DEVICE_ATTACHED_TO_DESKTOP) > 0) count++;
+                if (more && (d.StateFlags & DISPLAY_DEVICE_ATTACHED_TO_DESKTOP) > 0) count++;
             }
             return count;
         }
@@ -307,9 +307,12 @@ namespace _1810Tray
 
             if (EnumDisplaySettings(null, ENUM_CURRENT_SETTINGS, ref mode))
             {
-                int iTemp = mode.dmPelsHeight;
-                mode.dmPelsHeight = mode.dmPelsWidth;
-                mode.dmPelsWidth = iTemp;
+                if (((int)mode.dmDisplayOrientation + (int)orientation) % 2 == 1)
+                {
+                    int iTemp = mode.dmPelsHeight;
+                    mode.dmPelsHeight = mode.dmPelsWidth;
+                    mode.dmPelsWidth = iTemp;
+                }
 
                 if (mode.dmDisplayOrientation != orientation)
                 {

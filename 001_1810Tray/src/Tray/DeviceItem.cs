@@ -283,7 +283,8 @@ namespace _1810Tray
                         {
                             SendMessage(pr.MainWindowHandle, WM_CLOSE, 0, 0);
                             Thread.Sleep(500);
-                            pr.Kill();
+                            if (!pr.HasExited)
+                                pr.Kill();
                         }
                     }
 
