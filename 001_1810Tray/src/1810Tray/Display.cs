@@ -185,12 +185,10 @@ namespace _1810Tray
                 if ((d.StateFlags & DISPLAY_DEVICE_ATTACHED_TO_DESKTOP) > 0) list.Add(d);
             }
             DEVMODE mode = default(DEVMODE);
-            DEVMODE mode2;
             if (clone)
             {
                 #region Clone Display
-                mode2 = default(DEVMODE);
-                mode = mode2;
+                mode = default(DEVMODE);
                 mode.dmFields = DM_POSITION | DM_WIDTH | DM_HEIGHT;
                 mode.dmPelsWidth = Screen.PrimaryScreen.Bounds.Width;
                 mode.dmPelsHeight = Screen.PrimaryScreen.Bounds.Height;
@@ -203,9 +201,7 @@ namespace _1810Tray
             else
             {
                 #region UnClone Display
-                DEVMODE mode3;
-                mode3 = default(DEVMODE);
-                mode = mode3;
+                mode = default(DEVMODE);
                 mode.dmFields = DM_POSITION | DM_WIDTH | DM_HEIGHT;
                 mode.dmPelsWidth = 0;
                 mode.dmPelsHeight = 0;
@@ -287,8 +283,8 @@ namespace _1810Tray
         {
 
             DEVMODE mode = new DEVMODE();
-            mode.dmDeviceName = new String(new char[DM_POSITION]);
-            mode.dmFormName = new String(new char[DM_POSITION]);
+            mode.dmDeviceName = new String(new char[32]);
+            mode.dmFormName = new String(new char[32]);
             mode.dmSize = (short)Marshal.SizeOf(mode);
 
             if (EnumDisplaySettings(null, ENUM_CURRENT_SETTINGS, ref mode))
@@ -301,8 +297,8 @@ namespace _1810Tray
         public static void SetOrientation(Orientation orientation)
         {
             DEVMODE mode = new DEVMODE();
-            mode.dmDeviceName = new String(new char[DM_POSITION]);
-            mode.dmFormName = new String(new char[DM_POSITION]);
+            mode.dmDeviceName = new String(new char[32]);
+            mode.dmFormName = new String(new char[32]);
             mode.dmSize = (short)Marshal.SizeOf(mode);
 
             if (EnumDisplaySettings(null, ENUM_CURRENT_SETTINGS, ref mode))
@@ -317,7 +313,7 @@ namespace _1810Tray
                 if (mode.dmDisplayOrientation != orientation)
                 {
                     mode.dmDisplayOrientation = orientation;
-                    int iRet = ChangeDisplaySettings(ref mode, 0);
+                    ChangeDisplaySettings(ref mode, 0);
                 }
 
             }

@@ -71,9 +71,8 @@ namespace _1810Tray
             get { 
                 if (wlc.Interfaces.Length == 0) return null;
 
-                foreach (Wlan.WlanAvailableNetwork interf in wlc.Interfaces[0].GetAvailableNetworkList(Wlan.WlanGetAvailableNetworkFlags.IncludeAllAdhocProfiles | Wlan.WlanGetAvailableNetworkFlags.IncludeAllManualHiddenProfiles))
+                foreach (Wlan.WlanAvailableNetwork item in wlc.Interfaces[0].GetAvailableNetworkList(Wlan.WlanGetAvailableNetworkFlags.IncludeAllAdhocProfiles | Wlan.WlanGetAvailableNetworkFlags.IncludeAllManualHiddenProfiles))
                 {
-                    Wlan.WlanAvailableNetwork item = interf;
                     if (item.dot11Ssid.SSIDLength > 0)
                     {
                         string cSSID = Asciiencoder.GetString(item.dot11Ssid.SSID, 0, (int)item.dot11Ssid.SSIDLength);
@@ -90,9 +89,8 @@ namespace _1810Tray
             if (wlc.Interfaces.Length == 0) return null;
             List<network> networks = new List<network>();
 
-            foreach (Wlan.WlanAvailableNetwork interf in wlc.Interfaces[0].GetAvailableNetworkList(Wlan.WlanGetAvailableNetworkFlags.IncludeAllAdhocProfiles | Wlan.WlanGetAvailableNetworkFlags.IncludeAllManualHiddenProfiles))
+            foreach (Wlan.WlanAvailableNetwork item in wlc.Interfaces[0].GetAvailableNetworkList(Wlan.WlanGetAvailableNetworkFlags.IncludeAllAdhocProfiles | Wlan.WlanGetAvailableNetworkFlags.IncludeAllManualHiddenProfiles))
             {
-                Wlan.WlanAvailableNetwork item = interf;
                 if (item.dot11Ssid.SSIDLength > 0)
                 {
                     string cSSID = Asciiencoder.GetString(item.dot11Ssid.SSID, 0, (int)item.dot11Ssid.SSIDLength);
@@ -249,8 +247,7 @@ namespace _1810Tray
         static private string GetResultPart(string result, string part)
         {
             string restpart = result.Substring(result.IndexOf(part) + part.Length).Trim();
-            string gateway = restpart.Substring(0, restpart.IndexOf("\r\n"));
-            return gateway;
+            return restpart.Substring(0, restpart.IndexOf("\r\n"));
         }
 
 
@@ -310,15 +307,15 @@ namespace _1810Tray
         static public void ResetProxy()
         {
             Execute("winhttp reset proxy");
-            Microsoft.Win32.RegistryKey reg2 = Microsoft.Win32.Registry.CurrentUser
+            Microsoft.Win32.RegistryKey internetSettings = Microsoft.Win32.Registry.CurrentUser
               .CreateSubKey("Software")
               .CreateSubKey("Microsoft")
               .CreateSubKey("Windows")
               .CreateSubKey("CurrentVersion")
               .CreateSubKey("Internet Settings");
 
-            reg2.SetValue("ProxyEnable", 0);
-            reg2.SetValue("ProxyServer", "");
+            internetSettings.SetValue("ProxyEnable", 0);
+            internetSettings.SetValue("ProxyServer", "");
         }
         /// <summary>
         /// read current proxy for log purposes
@@ -340,15 +337,15 @@ namespace _1810Tray
             if (oldProxy != proxy) Execute(string.Format(" winhttp set proxy proxy-server=\"{0}\"", Quoted(proxy))); // only if changed
 
             //still set browser proxy?!?! - WINHTTP should handle this but somehow not
-            Microsoft.Win32.RegistryKey reg2 = Microsoft.Win32.Registry.CurrentUser
+            Microsoft.Win32.RegistryKey internetSettings = Microsoft.Win32.Registry.CurrentUser
               .CreateSubKey("Software")
               .CreateSubKey("Microsoft")
               .CreateSubKey("Windows")
               .CreateSubKey("CurrentVersion")
               .CreateSubKey("Internet Settings");
 
-            reg2.SetValue("ProxyEnable", 1);
-            reg2.SetValue("ProxyServer", proxy);
+            internetSettings.SetValue("ProxyEnable", 1);
+            internetSettings.SetValue("ProxyServer", proxy);
         }
     }
 }
