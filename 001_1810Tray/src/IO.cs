@@ -77,8 +77,8 @@ namespace _1810Tray
         /// </summary>
         public static string logfile = "";
 
-        static readonly UIntPtr pz = new UIntPtr((uint)1);
-        static readonly UIntPtr pz2 = new UIntPtr((uint)2);
+        static readonly UIntPtr firstCore = new UIntPtr(1);
+        static readonly UIntPtr secondCore = new UIntPtr(2);
 
         /// <summary>
         /// initialize the OLS Wrapper
@@ -207,7 +207,7 @@ namespace _1810Tray
         {
             uint nEax = 0;
             uint nEdx = 0;
-            ols.RdmsrPx(0x19C, ref nEax, ref nEdx, pz);
+            ols.RdmsrPx(0x19C, ref nEax, ref nEdx, firstCore);
             nEax &= 0xFF0000;
             nEax >>= 16;
             byte mx = (byte)(tjMax - nEax);
@@ -217,7 +217,7 @@ namespace _1810Tray
 
             nEax = 0;
             nEdx = 0;
-            ols.RdmsrPx(0x19C, ref nEax, ref nEdx, pz2);
+            ols.RdmsrPx(0x19C, ref nEax, ref nEdx, secondCore);
             nEax &= 0xFF0000;
             nEax >>= 16;
             byte mx2 = (byte)(tjMax - nEax);
@@ -256,17 +256,17 @@ namespace _1810Tray
 
         public static void MPREFClear()
         {
-            ols.WrmsrPx(0xE7, 0, 0, pz);
-            ols.WrmsrPx(0xE8, 0, 0, pz);
+            ols.WrmsrPx(0xE7, 0, 0, firstCore);
+            ols.WrmsrPx(0xE8, 0, 0, firstCore);
         }
 
         public static UInt64 MPREF()
         {
             uint nEax = 0;
             uint nEdx = 0;
-            ols.RdmsrPx(0xE7, ref nEax, ref nEdx, pz);
+            ols.RdmsrPx(0xE7, ref nEax, ref nEdx, firstCore);
 
-            UInt64 nEdxEax = ((UInt64)nEdx);
+            UInt64 nEdxEax = nEdx;
             return ((nEdxEax << 32) + nEax);
         }
 
@@ -276,7 +276,7 @@ namespace _1810Tray
             uint nEdx = 0;
             ols.Rdtsc(ref nEax, ref nEdx);
 
-            UInt64 nEdxEax = ((UInt64)nEdx);
+            UInt64 nEdxEax = nEdx;
             return ((nEdxEax << 32) + nEax);
         }
 
@@ -285,16 +285,15 @@ namespace _1810Tray
             uint nEax = 0;
             uint nEdx = 0;
 
-            ols.RdmsrPx(0xE8, ref nEax, ref nEdx, pz);
-            UInt64 nEdxEax = ((UInt64)nEdx);
+            ols.RdmsrPx(0xE8, ref nEax, ref nEdx, firstCore);
+            UInt64 nEdxEax = nEdx;
             UInt64 ntsc = (nEdxEax << 32) + nEax;
 
-            ols.RdmsrPx(0xE7, ref nEax, ref nEdx, pz);
-            nEdxEax = ((UInt64)nEdx);
+            ols.RdmsrPx(0xE7, ref nEax, ref nEdx, firstCore);
+            nEdxEax = nEdx;
             UInt64 maxtsc = (nEdxEax << 32) + nEax;
 
-            double factor = maxtsc / (double)ntsc;
-            return factor;
+            return maxtsc / (double)ntsc;
         }
 
         public static void CheckVID()
@@ -302,19 +301,19 @@ namespace _1810Tray
             uint nEax = 0;
             uint nEdx = 0;
 
-            ols.RdmsrPx(0x199, ref nEax, ref nEdx, pz);
-            uint maxvid = nEax & 255;
+            ols.RdmsrPx(0x199, ref nEax, ref nEdx, firstCore);
+            uint vid = nEax & 255;
 
-            if (maxvid > HighestVIDfound)
-                HighestVIDfound = maxvid;
-            if (maxvid > 0 && maxvid < lowestVIDfound)
-                lowestVIDfound = maxvid;
+            if (vid > HighestVIDfound)
+                HighestVIDfound = vid;
+            if (vid > 0 && vid < lowestVIDfound)
+                lowestVIDfound = vid;
 
             if (VidBoost)
                 SetVID(HighestVIDfound);
-            else if (maxvid > IO.maxvid)
+            else if (vid > IO.maxvid)
             {
-                if (IO.logtoFile) IO.AddLog("CPU is @ " + IO.GetVIDString(maxvid) + "!!! Reset to " + IO.GetVIDString(IO.maxvid));
+                if (IO.logtoFile) IO.AddLog("CPU is @ " + IO.GetVIDString(vid) + "!!! Reset to " + IO.GetVIDString(IO.maxvid));
                 SetVID(IO.maxvid);
             }
         }
@@ -326,18 +325,18 @@ namespace _1810Tray
            uint nEax = 0;
             uint nEdx = 0;
 
-            ols.RdmsrPx(0x199, ref nEax, ref nEdx, pz);
+            ols.RdmsrPx(0x199, ref nEax, ref nEdx, firstCore);
             nEax &= 0xFFFFFF00;
             nEax |= vid;
-            ols.WrmsrPx(0x199, nEax, nEdx, pz);
+            ols.WrmsrPx(0x199, nEax, nEdx, firstCore);
             
             if (corecount == 1)
                 return;
 
-            ols.RdmsrPx( 0x199, ref nEax, ref nEdx, pz2);
+            ols.RdmsrPx( 0x199, ref nEax, ref nEdx, secondCore);
             nEax &= 0xFFFFFF00;
             nEax |= vid;
-            ols.WrmsrPx( 0x199, nEax, nEdx, pz2);
+            ols.WrmsrPx( 0x199, nEax, nEdx, secondCore);
         }
 
         /// <summary>
