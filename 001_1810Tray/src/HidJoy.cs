@@ -334,12 +334,12 @@ namespace JoyWarrior
 	
 		private int ReadedData(byte addr_LSB, byte addr_MSB)
 		{
-			byte Addvalue = 0;
-			byte mb = 0;
+			byte msb = 0;
+			byte lsb = 0;
 
-			mb = ReadData(130,addr_LSB);
-			Addvalue = ReadData(130, addr_MSB);
-			return CalcByte(mb, Addvalue);
+			lsb = ReadData(130,addr_LSB);
+			msb = ReadData(130, addr_MSB);
+			return CalcByte(lsb, msb);
 		}
 
 		private static int CalcByte(byte lsb, byte msb)
@@ -352,7 +352,7 @@ namespace JoyWarrior
 
 			short data	= (short)((msb << 2) & 0x03FC);
 			short erc	= (short)((lsb & 0xC0) >> 6);
-			erc			= (short)((short)erc & 0x0003);
+			erc			= (short)(erc & 0x0003);
 			data		= (short)(data | erc | temp);
 			return data;
 		}

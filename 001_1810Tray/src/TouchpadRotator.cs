@@ -109,47 +109,47 @@ namespace _1810Tray
 
                 device.Select(nIndex);
 
-                int a = device.GetLongProperty(SynDeviceProperty.SP_ButtonsRight);
-                int b = device.GetLongProperty(SynDeviceProperty.SP_TapEnable);
+                int buttonsRight = device.GetLongProperty(SynDeviceProperty.SP_ButtonsRight);
+                int tapEnable = device.GetLongProperty(SynDeviceProperty.SP_TapEnable);
 
                 switch (Angle) 
                 {
                     case 0:
-                        a &= ~0b_0100_0000;
-                        b &= ~0b_0100_0000;
+                        buttonsRight &= ~0b_0100_0000;
+                        tapEnable &= ~0b_0100_0000;
 
-                        a &= ~0b_1000_0000;
-                        b &= ~0b_1000_0000;
+                        buttonsRight &= ~0b_1000_0000;
+                        tapEnable &= ~0b_1000_0000;
 
                         break;
                     case 90:
-                        a &= ~0b_0100_0000;
-                        b |= 0b_0100_0000;
+                        buttonsRight &= ~0b_0100_0000;
+                        tapEnable |= 0b_0100_0000;
 
-                        a |= 0b_1000_0000;
-                        b |= 0b_1000_0000;
+                        buttonsRight |= 0b_1000_0000;
+                        tapEnable |= 0b_1000_0000;
 
                         break;
                     case 180:
-                        a |= 0b_0100_0000;
-                        b |= 0b_0100_0000;
+                        buttonsRight |= 0b_0100_0000;
+                        tapEnable |= 0b_0100_0000;
 
-                        a &= ~0b_1000_0000;
-                        b &= ~0b_1000_0000;
+                        buttonsRight &= ~0b_1000_0000;
+                        tapEnable &= ~0b_1000_0000;
 
                         break;
                     case 270:
-                        a |= 0b_0100_0000;
-                        b &= ~0b_0100_0000;
+                        buttonsRight |= 0b_0100_0000;
+                        tapEnable &= ~0b_0100_0000;
 
-                        a |= 0b_1000_0000;
-                        b |= 0b_1000_0000;
+                        buttonsRight |= 0b_1000_0000;
+                        tapEnable |= 0b_1000_0000;
 
                         break;
                 }
              
-                device.SetLongProperty(SynDeviceProperty.SP_ButtonsRight, a);
-                device.SetLongProperty(SynDeviceProperty.SP_TapEnable, b);
+                device.SetLongProperty(SynDeviceProperty.SP_ButtonsRight, buttonsRight);
+                device.SetLongProperty(SynDeviceProperty.SP_TapEnable, tapEnable);
 
                 device.SetLongProperty(SynDeviceProperty.SP_EdgeMotionEnable, Angle);
 

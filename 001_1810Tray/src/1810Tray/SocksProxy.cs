@@ -9,7 +9,7 @@ namespace _1810Tray
 		private SocksProxy(){}
 		public static Socket ConnectToSocks5Proxy(string proxyAdress, ushort proxyPort, string destAddress, ushort destPort)
 		{
-			IPAddress m_destIpAddress = null;
+			IPAddress destIpAddress = null;
 			//creation of proxyserver end point
 			IPAddress proxyIpAddress                    = null;
 			byte[] buffer1 = new byte[257];
@@ -25,7 +25,7 @@ namespace _1810Tray
 			//determine if destAddress is ip address or string
 			try
 			{
-				m_destIpAddress= IPAddress.Parse(destAddress);
+				destIpAddress= IPAddress.Parse(destAddress);
 			}
 			catch(FormatException)
 			{
@@ -59,19 +59,19 @@ namespace _1810Tray
 			buffer1[j++]=1; //CONNECT command
 			buffer1[j++]=0; //reserved
 			byte[] temp;
-			if (m_destIpAddress != null)
+			if (destIpAddress != null)
 			{
-				switch(m_destIpAddress.AddressFamily)
+				switch(destIpAddress.AddressFamily)
 				{
 					case AddressFamily.InterNetwork      :
 					buffer1[j++]=1; // IP v4 address
-					temp=m_destIpAddress.GetAddressBytes();
+					temp=destIpAddress.GetAddressBytes();
 					temp.CopyTo(buffer1,j);
 					j+=(ushort)temp.Length;
 					break;
 					case AddressFamily.InterNetworkV6    :
 					buffer1[j++]=4; // IP v6 address
-					temp=m_destIpAddress.GetAddressBytes();
+					temp=destIpAddress.GetAddressBytes();
 					temp.CopyTo(buffer1,j);
 					j+=(ushort)temp.Length;
 					break;

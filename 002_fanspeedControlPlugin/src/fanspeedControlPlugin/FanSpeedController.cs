@@ -120,8 +120,8 @@ namespace FanspeedControlPlugin
         {
             for (int i = 0; i < 300; i++)
             {
-                byte bval = ols.ReadIoPortByte(iPort);
-                if (Convert.ToBoolean((bval & bVal)) == false) 
+                byte status = ols.ReadIoPortByte(iPort);
+                if (Convert.ToBoolean((status & bVal)) == false) 
                     return true;
                 Thread.Sleep(1);
             }
