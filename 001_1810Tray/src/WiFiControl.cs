@@ -30,9 +30,7 @@ namespace _1810Tray
                 {
                     Microsoft.Win32.RegistryKey softwareKey = deviceSUBkey.CreateSubKey(strKey);
                     string devID = softwareKey.GetValue("DeviceInstanceID").ToString();
-                    string vendor = dev.Vendor;
-                    string device = dev.Device;
-                    if (vendor != "" && devID.Contains(dev.Vendor) && device != "" && devID.Contains(dev.Device))
+                    if (dev.Vendor != "" && devID.Contains(dev.Vendor) && dev.Device != "" && devID.Contains(dev.Device))
                     {
                         //found!
 

@@ -153,7 +153,7 @@ namespace _1810Tray
             LoadProfile("");
             foreach (ListViewItem item in lvProfile.Items)
             {
-                if ((Program.lastSelectedProfile != null) && (item.Text.ToString() == Program.lastSelectedProfile.ProfilName))
+                if ((Program.lastSelectedProfile != null) && (item.Text == Program.lastSelectedProfile.ProfilName))
                 {
                     item.Selected = true;
                     break;
@@ -346,7 +346,7 @@ namespace _1810Tray
                         SaveProfileClicked(null, null);
                     }
                 }
-                string Profilname = ((ListViewItem) lvProfile.SelectedItems[0]).Text;
+                string Profilname = lvProfile.SelectedItems[0].Text;
                 LoadProfile(Profilname);
             }
         }
@@ -1135,7 +1135,6 @@ namespace _1810Tray
         private void lvProfile_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
             string oldLabel = lvProfile.Items[e.Item].Text;
-            string newLabele = e.Label;
             if (e.Label != null)
             {
                 Profile profile = new Profile();

@@ -100,8 +100,8 @@ namespace _1810Tray
     {
         public static uint GetGFXPowerplan()
         {
-            bool batteryOn = (SystemInformation.PowerStatus.PowerLineStatus == PowerLineStatus.Online ? true : false);
-            PowerInfo powInfo = new PowerInfo { bPowerSourceAC = batteryOn };
+            bool powerSourceAC = SystemInformation.PowerStatus.PowerLineStatus == PowerLineStatus.Online;
+            PowerInfo powInfo = new PowerInfo { bPowerSourceAC = powerSourceAC };
             powInfo.GetPowerPlan();
             return powInfo.currentPowerPolicy;
         }
@@ -240,12 +240,12 @@ namespace _1810Tray
         public int HotKey { get; set; }
         #endregion
 
-        #region HiddenOptionsXP2
+        #region Tweaks
         public bool ApplyTweaks { get; set; }
         public int ScrollWheelLines { get; set; }
         #endregion
 
-        #region HiddenOptionsRev.Ib
+        #region Wlan
         public string PassKey { get; set; }
         public bool AutoConnect { get; set; }
         public bool Hotspot { get; set; }
@@ -332,7 +332,7 @@ namespace _1810Tray
             try { SSID = profileKey.GetValue("SSID").ToString(); } catch { }
             #endregion
 
-            #region Final 3
+            #region Wlan
             try { PassKey = profileKey.GetValue("PassKey").ToString(); } catch { }
             try { AutoConnect = bool.Parse(profileKey.GetValue("AutoConnect").ToString()); } catch { }
             try { Hotspot = bool.Parse(profileKey.GetValue("Hotspot").ToString()); } catch { }
