@@ -123,10 +123,9 @@ namespace _1810Tray
             Settings.GetRegDevices(devices);
             foreach (IDeviceItem dev in devices)
             {
-                IDeviceItem device = dev;
-                device.SetMenuItemText();
-                device.MenuItem.Click += delegate { device.ToggleDevice(); };
-                menu.Items.Add(device.MenuItem);
+                dev.SetMenuItemText();
+                dev.MenuItem.Click += delegate { dev.ToggleDevice(); };
+                menu.Items.Add(dev.MenuItem);
             }
             menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add("Options", null, delegate { ShowOptions(); });
