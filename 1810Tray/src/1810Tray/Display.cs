@@ -188,7 +188,6 @@ namespace _1810Tray
             if (clone)
             {
                 #region Clone Display
-                mode = default(DEVMODE);
                 mode.dmFields = DM_POSITION | DM_WIDTH | DM_HEIGHT;
                 mode.dmPelsWidth = Screen.PrimaryScreen.Bounds.Width;
                 mode.dmPelsHeight = Screen.PrimaryScreen.Bounds.Height;
@@ -201,7 +200,6 @@ namespace _1810Tray
             else
             {
                 #region UnClone Display
-                mode = default(DEVMODE);
                 mode.dmFields = DM_POSITION | DM_WIDTH | DM_HEIGHT;
                 mode.dmPelsWidth = 0;
                 mode.dmPelsHeight = 0;
