@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using FanspeedControlPlugin;
 using OpenLibSys;
 using Xunit;
@@ -39,6 +40,14 @@ namespace _1810Tray.Tests
             Assert.True(controller.SetFanSpeed(0x42));
             IO.ols = new Ols();
             Assert.Equal(0x42, IO.ReadEC(0x55));
+            Assert.Contains("ec 0x55 0x42", StandIns.State("ols.txt"));
+
+            string ols = Path.Combine(StandIns.Folder, "ols.txt");
+            File.AppendAllText(ols, "stall\n"); // the controller takes the command byte and stays busy
+            Assert.False(controller.SetFanSpeed(0x20));
+            Assert.False(IO.WriteEC(0x20, 0x55));
+            Assert.Throws<TimeoutException>(() => IO.ReadEC(0x55));
+            File.WriteAllText(ols, StandIns.State("ols.txt").Replace("stall\n", ""));
             Assert.Contains("ec 0x55 0x42", StandIns.State("ols.txt"));
         }
     }

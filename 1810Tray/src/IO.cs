@@ -170,12 +170,16 @@ namespace _1810Tray
                 // write the parameter (which address to write) to the write port (0x62);
                 ols.WriteIoPortByte(0x62, iPort);
             }
+            else
+                return false;
 
             if (WaitWriteEC())
             {
                 // write the value to the write port.
                 ols.WriteIoPortByte(0x62, bValue);
             }
+            else
+                return false;
             return true;
         }
         public static byte ReadEC(byte iPort)
@@ -185,11 +189,15 @@ namespace _1810Tray
                 //set read command
                 ols.WriteIoPortByte(0x66, 0x80);
             }
+            else
+                throw new TimeoutException("embedded controller busy");
             if (WaitWriteEC())
             {
                 // write the parameter (which address to read) to the write port (0x62);
                 ols.WriteIoPortByte(0x62, iPort);
             }
+            else
+                throw new TimeoutException("embedded controller busy");
 
             if (WaitReadEC())
             {

@@ -1,6 +1,7 @@
 // Stand-in for the WinRing0 driver wrapper OpenLibSys.Ols: a laptop's embedded controller and the CPU's
 // model specific registers, kept in ols.txt in the program folder (lines "ec 0x55 0x20" and
-// "msr 0x19C 0x00370000 0x00000000 [core mask]"; a msr line without a mask holds for every core).
+// "msr 0x19C 0x00370000 0x00000000 [core mask]"; a msr line without a mask holds for every core; a line
+// "stall": the controller takes a command byte and then stays busy).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -27,7 +28,7 @@ namespace OpenLibSys
         readonly Dictionary<Tuple<uint, ulong>, ulong> msr = new Dictionary<Tuple<uint, ulong>, ulong>();
         string loaded;
         byte command, address, data;
-        bool haveAddress;
+        bool haveAddress, stall;
 
         public Ols()
         {
@@ -43,7 +44,8 @@ namespace OpenLibSys
         public byte ReadIoPortByte(ushort port)
         {
             Load();
-            return port == 0x62 ? data : (byte)0; // status port 0x66: input and output buffer always free
+            if (port == 0x62) return data;
+            return (byte)(stall && command != 0 ? 0x02 : 0); // status port 0x66: input buffer full while stalled in a command
         }
 
         public void WriteIoPortByte(ushort port, byte value)
@@ -108,6 +110,7 @@ namespace OpenLibSys
             loaded = text;
             Array.Clear(ec, 0, ec.Length);
             msr.Clear();
+            stall = false;
             foreach (string line in text.Split('\n'))
             {
                 string[] f = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -115,12 +118,15 @@ namespace OpenLibSys
                     ec[Hex(f[1])] = (byte)Hex(f[2]);
                 else if (f.Length >= 4 && f[0] == "msr")
                     msr[Tuple.Create((uint)Hex(f[1]), f.Length > 4 ? Hex(f[4]) : AllCores)] = (Hex(f[3]) << 32) | Hex(f[2]);
+                else if (f.Length == 1 && f[0] == "stall")
+                    stall = true;
             }
         }
 
         void Save()
         {
             var lines = new List<string>();
+            if (stall) lines.Add("stall");
             for (int i = 0; i < ec.Length; i++)
                 if (ec[i] != 0) lines.Add(string.Format("ec 0x{0:X2} 0x{1:X2}", i, ec[i]));
             foreach (var m in msr)

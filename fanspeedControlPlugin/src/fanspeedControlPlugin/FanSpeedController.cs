@@ -146,8 +146,12 @@ namespace FanspeedControlPlugin
                 return false;
             if (WaitWriteEC()) 
                 ols.WriteIoPortByte(0x62, iPort);
+            else
+                return false;
             if (WaitWriteEC()) 
                 ols.WriteIoPortByte(0x62, bValue);
+            else
+                return false;
 
             return true;
         }
@@ -156,8 +160,12 @@ namespace FanspeedControlPlugin
         {
             if (WaitWriteEC())
                 ols.WriteIoPortByte(0x66, 0x80);
+            else
+                throw new TimeoutException("embedded controller busy");
             if (WaitWriteEC())
                 ols.WriteIoPortByte(0x62, iPort);
+            else
+                throw new TimeoutException("embedded controller busy");
             if (WaitReadEC())
             {
                 return ols.ReadIoPortByte(0x62);
