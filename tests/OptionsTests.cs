@@ -48,7 +48,7 @@ namespace _1810Tray.Tests
             Get<TextBox>(o, "txProxy").Text = "proxy.local";
             Get<TextBox>(o, "txPort").Text = "3128";
             StandIns.Call(o, "SaveProfileClicked", null, EventArgs.Empty);
-            name.Text = "office";
+            name.Text = "office "; // saved under its name without the blanks
             proxy.Checked = false;
             StandIns.Call(o, "SaveProfileClicked", null, EventArgs.Empty);
             Assert.Equal(new[] { "home", "office" }, Profile.GetProfiles().Select(p => p.name));
@@ -60,6 +60,21 @@ namespace _1810Tray.Tests
             Assert.Equal("home", name.Text);
             Assert.True(proxy.Checked);
             Assert.Equal("3128", Get<TextBox>(o, "txPort").Text);
+
+            CheckBox autoconnect = Get<CheckBox>(o, "chkAutoconnect"), hotspot = Get<CheckBox>(o, "chkHotspot");
+            autoconnect.Checked = true;
+            hotspot.Checked = true; // the one checked last stays, the other is cleared
+            Assert.False(autoconnect.Checked);
+            Timer answer = new Timer { Interval = 100 }; // answers "Save Profile?" with Yes
+            answer.Tick += delegate { Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<Button>()).Where(b => b.Text == "Yes").ToList().ForEach(b => b.PerformClick()); };
+            answer.Start();
+            list.SelectedItems.Clear();
+            list.Items[1].Selected = true;
+            StandIns.Pump(100);
+            answer.Dispose();
+            Assert.Equal("office", name.Text);
+            Assert.False(hotspot.Checked);
+            Assert.True(Profile.GetProfiles().Single(p => p.name == "home").profile.Hotspot);
 
             StandIns.Call(o, "lvProfile_AfterLabelEdit", list, new LabelEditEventArgs(0, "cottage"));
             list.Items[0].Text = "cottage"; // the list takes the edited label after the event

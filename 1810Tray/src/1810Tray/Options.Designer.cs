@@ -236,7 +236,7 @@ namespace _1810Tray
                                   ProfilName = Profilename
                               };
             GetProfile(prf);
-            prf.SaveSettings(profileName.Text);
+            prf.SaveSettings(Profilename);
             RegistryKey settingskey = Settings.Key.CreateSubKey("profiles");
             int i = lvProfile.Items.Count;
             foreach (ListViewItem item in lvProfile.Items)
@@ -296,6 +296,7 @@ namespace _1810Tray
             }
             catch
             {
+                MessageBox.Show("FSB MHz \"" + txFSBMHz.Text + "\" is not a number.");
             }
             try
             {
@@ -334,6 +335,7 @@ namespace _1810Tray
         {
             if (lvProfile.SelectedItems.Count > 0)
             {
+                string Profilname = lvProfile.SelectedItems[0].Text;
                 if (isChanged)
                 {
                     DialogResult antwort = MessageBox.Show("Save Profile?", "Question", MessageBoxButtons.YesNoCancel);
@@ -346,7 +348,6 @@ namespace _1810Tray
                         SaveProfileClicked(null, null);
                     }
                 }
-                string Profilname = lvProfile.SelectedItems[0].Text;
                 LoadProfile(Profilname);
             }
         }
@@ -1108,14 +1109,16 @@ namespace _1810Tray
 
         private void chkHotspot_CheckedChanged(object sender, EventArgs e)
         {
-            chkAutoconnect.Checked = false;
+            if (chkHotspot.Checked)
+                chkAutoconnect.Checked = false;
             txPassKey.Enabled = chkHotspot.Checked;
             isChanged = true;
         }
 
         private void chkAutoconnect_CheckedChanged(object sender, EventArgs e)
         {
-            chkHotspot.Checked = false;
+            if (chkAutoconnect.Checked)
+                chkHotspot.Checked = false;
             isChanged = true;
         }
 
