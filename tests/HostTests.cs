@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -25,6 +26,10 @@ namespace _1810Tray.Tests
         public void InterfacesAreThisMachines()
         {
             Assert.Equal(NetworkInterface.GetAllNetworkInterfaces().Select(n => n.Name).OrderBy(n => n), NetSh.Interfaces.OrderBy(n => n));
+            int open = Directory.GetFiles("/proc/self/fd").Length;
+            for (int i = 0; i < 20; i++)
+                Assert.NotEmpty(NetSh.Interfaces);
+            Assert.True(Directory.GetFiles("/proc/self/fd").Length < open + 10); // each netsh run gives its pipe back
         }
 
         [Fact]

@@ -30,6 +30,8 @@ namespace _1810Tray
             }catch { }
             p.WaitForExit(5000);
             string Result = p.StandardOutput.ReadToEnd();
+            p.StandardOutput.Close();
+            p.Dispose();
             IO.AddLog("NetSh " + LogCommand + "\r\n" +  Result );
             return Result;
         }
@@ -180,7 +182,7 @@ namespace _1810Tray
                 string ipAdress = GetIP(intf);
 
                 //restry same command cause the 1.1.1.1 may already be in network so you will get no dhcp lease
-                if (ipAdress == oldIPAdress)
+                if (ipAdress == oldIPAdress || ipAdress == "1.1.1.1")
                 {
                     //retry if dhcp was not set
                     Execute(string.Format(" interface ip set address name=\"{0}\" source=dhcp", Quoted(intf)));
@@ -308,14 +310,11 @@ namespace _1810Tray
         {
             Execute("winhttp reset proxy");
             Microsoft.Win32.RegistryKey internetSettings = Microsoft.Win32.Registry.CurrentUser
-              .CreateSubKey("Software")
-              .CreateSubKey("Microsoft")
-              .CreateSubKey("Windows")
-              .CreateSubKey("CurrentVersion")
-              .CreateSubKey("Internet Settings");
+              .CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings");
 
             internetSettings.SetValue("ProxyEnable", 0);
             internetSettings.SetValue("ProxyServer", "");
+            internetSettings.Close();
         }
         /// <summary>
         /// read current proxy for log purposes
@@ -338,14 +337,11 @@ namespace _1810Tray
 
             //still set browser proxy?!?! - WINHTTP should handle this but somehow not
             Microsoft.Win32.RegistryKey internetSettings = Microsoft.Win32.Registry.CurrentUser
-              .CreateSubKey("Software")
-              .CreateSubKey("Microsoft")
-              .CreateSubKey("Windows")
-              .CreateSubKey("CurrentVersion")
-              .CreateSubKey("Internet Settings");
+              .CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings");
 
             internetSettings.SetValue("ProxyEnable", 1);
             internetSettings.SetValue("ProxyServer", proxy);
+            internetSettings.Close();
         }
     }
 }
