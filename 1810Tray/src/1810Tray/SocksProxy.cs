@@ -46,7 +46,10 @@ namespace _1810Tray
 
 			int recv                                    = s.Receive(buffer2,2,0); //version and accepted authentication method
 			if(recv!=2)
+			{
+				s.Close();
 				throw new ConnectionException("Bad response received from proxy server.");
+			}
 			
 			if(buffer2[1]==0xff) //cant use methods
 			{
@@ -80,8 +83,8 @@ namespace _1810Tray
 			else
 			{
 				buffer1[j++]=3; //domain adress
-				buffer1[j++]=System.Convert.ToByte(destAddress.Length); //length of adress
 				temp=Encoding.Default.GetBytes(destAddress);
+				buffer1[j++]=System.Convert.ToByte(temp.Length); //length of adress
 				temp.CopyTo(buffer1,j);
 				j+=(ushort)temp.Length;
 			}
@@ -94,6 +97,7 @@ namespace _1810Tray
 			s.Receive(buffer2);
 			if(buffer2[1]!=0)
 			{
+				s.Close();
 				throw new ConnectionException(errorMsgs[buffer2[1]]);
 			}
 			return s;
