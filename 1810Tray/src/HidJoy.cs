@@ -209,6 +209,7 @@ namespace JoyWarrior
             {
 				// close the file handle
                 CloseHandle(JoyHandle);
+                JoyHandle = IntPtr.Zero;
             }
 		}
 #endregion
@@ -247,13 +248,19 @@ namespace JoyWarrior
 					// get the device caps
 					IntPtr lpData;
 					if (!HidD_GetPreparsedData(hJoy, out lpData))
+					{
+						CloseHandle(hJoy);
 						continue;
+					}
 					HidP_GetCaps(lpData, out oCaps);
 					HidD_FreePreparsedData(ref lpData);
 
 					// If these values are zero, then the device is not valid
 					if (oCaps.OutputReportByteLength <= 0)
+					{
+						CloseHandle(hJoy);
 						continue;
+					}
 
 					// finished everything.
 					m_File = new FileStream(new SafeFileHandle(hJoy, false), FileAccess.ReadWrite, oCaps.InputReportByteLength, true);
@@ -309,14 +316,10 @@ namespace JoyWarrior
 			SendBuffer[0]=0;
 			SendBuffer[1]=cmd;
 			SendBuffer[2]=addrr;
-			try {
-				m_File.Write(SendBuffer, 0, oCaps.OutputReportByteLength);
-				RecieveBuffer[0]=0;
-				m_File.Read(RecieveBuffer, 0, oCaps.InputReportByteLength);
-				return RecieveBuffer[3];
-			} catch {
-			}
-			return 0;
+			m_File.Write(SendBuffer, 0, oCaps.OutputReportByteLength);
+			RecieveBuffer[0]=0;
+			m_File.Read(RecieveBuffer, 0, oCaps.InputReportByteLength);
+			return RecieveBuffer[3];
 		}
 
 		public int X {

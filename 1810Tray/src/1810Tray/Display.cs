@@ -220,7 +220,7 @@ namespace _1810Tray
             NotUpdated = -3,
             BadFlags = -4,
             BadParam = -5,
-            BadDualView = -1,
+            BadDualView = -6,
         }
         public enum Orientation
         {
