@@ -21,7 +21,8 @@ namespace _1810Tray.Tests
         class FanRecorder : IFanSpeedController
         {
             public readonly List<FanSpdIdx> Speeds = new List<FanSpdIdx>();
-            public bool SetSpeed(FanSpdIdx fanspeed) { Speeds.Add(fanspeed); return true; }
+            public bool Refuse;
+            public bool SetSpeed(FanSpdIdx fanspeed) { Speeds.Add(fanspeed); return !Refuse; }
             public void InitPlugin(Ols openLibSys) { }
             public void ShowSettings() { }
             public bool HasSettings() { return false; }
@@ -97,6 +98,12 @@ namespace _1810Tray.Tests
                 tray.FanControl();
             }
             Assert.Equal(new[] { FanSpdIdx.Stop, FanSpdIdx.Veryslow, FanSpdIdx.Medium, FanSpdIdx.Slow, FanSpdIdx.Native, FanSpdIdx.High }, fan.Speeds.ToArray());
+            fan.Refuse = true; // the controller did not take the speed: it is tried again on the next tick
+            SetTemperature(75);
+            Assert.Throws<IOException>(() => tray.FanControl());
+            fan.Refuse = false;
+            tray.FanControl();
+            Assert.Equal(new[] { FanSpdIdx.Native, FanSpdIdx.Native }, fan.Speeds.Skip(6).ToArray());
             StandIns.Call(tray, "ExitTray");
             Assert.Equal(FanSpdIdx.Native, fan.Speeds.Last());
             Program.FanController = null;
@@ -179,6 +186,13 @@ namespace _1810Tray.Tests
             SetTemperature(46);
             StandIns.Call(tray, "TimerTick");
             Assert.Equal("-w1 -s133 -cg[ICS9LPRS365BGLF]", Recorded(setfsb));
+            File.Delete(setfsb + ".args");
+            Settings.SetValue("useoverclocking", false);
+            tray.ReadSettings();
+            StandIns.Call(tray, "PowerModeChanged", null, new PowerModeChangedEventArgs(PowerModes.Resume));
+            StandIns.Call(tray, "TimerTick");
+            System.Threading.Thread.Sleep(500);
+            Assert.False(File.Exists(setfsb + ".args"));
 
             foreach (string setting in new[] { "startupprofil", "resumeprofil", "FsbResume", "useoverclocking" })
                 Settings.Key.DeleteValue(setting);
@@ -193,7 +207,8 @@ namespace _1810Tray.Tests
             Settings.SetValue("useoverclocking", true);
             Settings.SetValue("setfsbpath", setfsb);
             Settings.Key.CreateSubKey("devices").SetValue("Atheros AR9285 Wireless Network Adapter", "PCI\\VEN_168C&DEV_002B&SUBSYS_30A117AA&REV_01");
-            RegistryKey card = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Class\{4D36E972-E325-11CE-BFC1-08002BE10318}\0007");
+            string cardKey = @"SYSTEM\CurrentControlSet\Control\Class\{4D36E972-E325-11CE-BFC1-08002BE10318}\0007";
+            RegistryKey card = Registry.LocalMachine.CreateSubKey(cardKey);
             card.SetValue("DeviceInstanceID", @"PCI\VEN_168C&DEV_002B&SUBSYS_30A117AA&REV_01\4&1F7DBC9F&0&00E2");
             card.SetValue("IbssTxPower", "100");
             card.SetValue("RecommendedAtimWindow", "3");
@@ -220,6 +235,7 @@ namespace _1810Tray.Tests
             p.Devices.Add(new devs { Key = "Atheros AR9285 Wireless Network Adapter", Value = "False" });
             Tray tray = new Tray();
             tray.ApplyProfile(p);
+            card = Registry.LocalMachine.CreateSubKey(cardKey); // Mono's registry drops every open key of a path that one of them closes
 
             Assert.Same(p, Program.lastSelectedProfile);
             Assert.Contains("interface ip set address name=\"lo\" source=static addr=127.0.0.5", IO.logfile);

@@ -39,10 +39,12 @@ namespace _1810Tray
         public static void GetRegDevices(List<IDeviceItem> devices)
         {
             devices.Clear();
-            RegistryKey devicesKey = Key.CreateSubKey("devices");
-            foreach (string devname in devicesKey.GetValueNames())
+            using (RegistryKey devicesKey = Key.CreateSubKey("devices"))
             {
-                devices.Add(new DeviceItem(devname, devicesKey.GetValue(devname).ToString()));
+                foreach (string devname in devicesKey.GetValueNames())
+                {
+                    devices.Add(new DeviceItem(devname, devicesKey.GetValue(devname).ToString()));
+                }
             }
         }
     }

@@ -23,12 +23,13 @@ namespace _1810Tray
         {
             bool changed = false;
 
-            Microsoft.Win32.RegistryKey deviceSUBkey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM").CreateSubKey("CurrentControlSet").CreateSubKey("Control").CreateSubKey("Class").CreateSubKey("{4D36E972-E325-11CE-BFC1-08002BE10318}");
+            using (Microsoft.Win32.RegistryKey deviceSUBkey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4D36E972-E325-11CE-BFC1-08002BE10318}"))
             foreach (string strKey in deviceSUBkey.GetSubKeyNames())
             {
+                Microsoft.Win32.RegistryKey softwareKey = null;
                 try
                 {
-                    Microsoft.Win32.RegistryKey softwareKey = deviceSUBkey.CreateSubKey(strKey);
+                    softwareKey = deviceSUBkey.CreateSubKey(strKey);
                     string devID = softwareKey.GetValue("DeviceInstanceID").ToString();
                     if (dev.Vendor != "" && devID.Contains(dev.Vendor) && dev.Device != "" && devID.Contains(dev.Device))
                     {
@@ -69,6 +70,11 @@ namespace _1810Tray
                         dev.Enable();
                         throw;
                     }
+                }
+                finally
+                {
+                    if (softwareKey != null)
+                        softwareKey.Close();
                 };
             }
  

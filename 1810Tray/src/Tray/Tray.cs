@@ -323,7 +323,11 @@ namespace _1810Tray
                 return;
             if (bubble)
                 notifyIcon.ShowBalloonTip(3000, "1810tray", "Fan: " + wanted, ToolTipIcon.Info);
-            Program.FanController.SetSpeed(wanted);
+            if (!Program.FanController.SetSpeed(wanted))
+            {
+                fanSpeed = null; // not set: tried again on the next tick
+                throw new IOException("fan speed " + wanted + " not set");
+            }
         }
 
         void TimerTick()
@@ -341,7 +345,8 @@ namespace _1810Tray
                 if (IO.GetCoreTemp() >= resumeTemp)
                 {
                     resumePending = false;
-                    SetFSB(Program.lastSelectedProfile.FSB);
+                    if (useOverclocking && setFsbPath != "")
+                        SetFSB(Program.lastSelectedProfile.FSB);
                 }
             });
         }
