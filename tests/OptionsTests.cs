@@ -73,6 +73,7 @@ namespace _1810Tray.Tests
             StandIns.Pump(100);
             answer.Dispose();
             Assert.Equal("office", name.Text);
+            Assert.Equal("office", list.SelectedItems.Cast<ListViewItem>().Single().Text);
             Assert.False(hotspot.Checked);
             Assert.True(Profile.GetProfiles().Single(p => p.name == "home").profile.Hotspot);
 

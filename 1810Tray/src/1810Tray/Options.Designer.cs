@@ -346,6 +346,8 @@ namespace _1810Tray
                     if (antwort == DialogResult.Yes)
                     {
                         SaveProfileClicked(null, null);
+                        foreach (ListViewItem item in lvProfile.Items)
+                            item.Selected = item.Text == Profilname;
                     }
                 }
                 LoadProfile(Profilname);
